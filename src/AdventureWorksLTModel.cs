@@ -5,11 +5,6 @@ namespace SalesOrderBackBoneProject
 
     public partial class Customer
     {
-        public Customer()
-        {
-            this.SalesOrderHeaders = new HashSet<SalesOrderHeader>();
-        }
-
         public int CustomerID { get; set; }
         public string FirstName { get; set; }
         public string LastName { get; set; }
