@@ -82,7 +82,8 @@ namespace SalesOrderBackBoneProject
                     foreach (SalesOrderHeaderDTO so in cust.Orders)
                     {
                         SalesOrderHeader order = ade.SalesOrderHeaders.Find(so.SalesOrderID);
-                        order.Status = (byte)so.Status;
+                        if (order != null)
+                            order.Status = (byte)so.Status;
                     }
                     ade.SaveChanges();
                 }
