@@ -130,5 +130,11 @@ namespace SalesOrderBackBoneProject
                     break;
             }
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            ade.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }
