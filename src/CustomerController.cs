@@ -26,14 +26,14 @@ namespace SalesOrderBackBoneProject
                         .Select(c => new CustomerShort {
                             Id = c.CustomerID,
                             FullName = c.LastName + ", " + c.FirstName
-                        }).Take(5).AsQueryable();
+                        }).Take(5);
                 case "long":
                     return ade.Customers.Select(c => new CustomerLong {
                         Id = c.CustomerID,
                         FirstName = c.FirstName,
                         LastName = c.LastName,
                         CompanyName = c.CompanyName
-                    }).AsQueryable<CustomerLong>();
+                    });
                 default:
                     break;
             }
